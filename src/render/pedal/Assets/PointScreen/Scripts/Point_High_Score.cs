@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Point_High_Score : MonoBehaviour
+{
+	[NonSerialized]
+	public static string gHigh_Score;
+
+	public virtual void Update()
+	{
+		((Component)this).guiText.text = Point_High_Score.gHigh_Score;
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Point_Trick_12 : MonoBehaviour
+{
+	[NonSerialized]
+	public static string gTrick_12;
+
+	public virtual void Update()
+	{
+		((Component)this).guiText.text = Point_Trick_12.gTrick_12;
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Point_Trick_5 : MonoBehaviour
+{
+	[NonSerialized]
+	public static string gTrick_5;
+
+	public virtual void Update()
+	{
+		((Component)this).guiText.text = Point_Trick_5.gTrick_5;
+	}
+}

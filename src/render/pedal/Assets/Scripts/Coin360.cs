@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Coin360 : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		PlayerControll.gTrickAngle += 360;
+		((Component)this).renderer.material.color = Color.green;
+	}
+}

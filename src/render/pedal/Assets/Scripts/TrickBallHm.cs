@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TrickBallHm : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		PlayerControll.gTrickBall = "Hm";
+		((Component)this).renderer.material.color = Color.blue;
+	}
+}

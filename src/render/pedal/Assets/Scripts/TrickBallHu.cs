@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TrickBallHu : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		PlayerControll.gTrickBall = "Hu";
+		((Component)this).renderer.material.color = Color.blue;
+	}
+}

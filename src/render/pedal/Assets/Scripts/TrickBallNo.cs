@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TrickBallNo : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		PlayerControll.gTrickBall = "No";
+		((Component)this).renderer.material.color = Color.blue;
+	}
+}

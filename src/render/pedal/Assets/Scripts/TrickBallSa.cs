@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TrickBallSa : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		PlayerControll.gTrickBall = "Sa";
+		((Component)this).renderer.material.color = Color.blue;
+	}
+}

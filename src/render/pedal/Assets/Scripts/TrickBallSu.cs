@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TrickBallSu : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		PlayerControll.gTrickBall = "Su";
+		((Component)this).renderer.material.color = Color.blue;
+	}
+}
