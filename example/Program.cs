@@ -2,6 +2,7 @@
 // host's part: it builds each level's objects with their scripts, runs frames, and takes typed commands
 // from standard input as the player's input (see README.md).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -194,7 +195,7 @@ public static class Commands
 			if (renderer != null) shown += ": " + renderer.material.color;
 			output.WriteLine(shown);
 		}
-		foreach (var pref in PlayerPrefs.kept)
+		foreach (KeyValuePair<string, object> pref in PlayerPrefs.kept)
 		{
 			output.WriteLine("pref " + pref.Key + " = " + pref.Value);
 		}
