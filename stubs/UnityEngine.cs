@@ -488,29 +488,28 @@ namespace UnityEngine
 				script.started_ = true;
 				Send(script, "Start", null);
 			}
-			foreach (MonoBehaviour script in Scripts())
-			{
-				Send(script, "Update", null);
-			}
+			SendAll("Update");
 			foreach (Coroutine co in coroutines_.ToArray())
 			{
 				if (co.owner.destroyed_) coroutines_.Remove(co);
 				else if (co.frame < Time.frameCount && Time.time_ >= co.resumeAt - 1e-6) Step(co);
 			}
-			foreach (MonoBehaviour script in Scripts())
-			{
-				Send(script, "LateUpdate", null);
-			}
-			foreach (MonoBehaviour script in Scripts())
-			{
-				Send(script, "OnGUI", null);
-			}
+			SendAll("LateUpdate");
+			SendAll("OnGUI");
 			if (Application.levelToLoad_ != null) Load(Application.levelToLoad_);
 		}
 
 		static MonoBehaviour[] Scripts ()
 		{
 			return objects.SelectMany(o => o.components_).OfType<MonoBehaviour>().ToArray();
+		}
+
+		static void SendAll (string message)
+		{
+			foreach (MonoBehaviour script in Scripts())
+			{
+				Send(script, message, null);
+			}
 		}
 
 		// calls the method of that name, if the component has one; an IEnumerator it returns runs as a coroutine
