@@ -116,7 +116,13 @@ public static class Commands
 		switch (words[0])
 		{
 			case "frames":
-				for (int i = name == "" ? 1 : int.Parse(name); i > 0 && !Application.quitting; i--) Engine.Frame();
+				int count = 1;
+				if (name != "" && !int.TryParse(name, out count))
+				{
+					output.WriteLine("not a number of frames: " + name);
+					break;
+				}
+				for (; count > 0 && !Application.quitting; count--) Engine.Frame();
 				break;
 			case "press":
 				Send(name, "OnMouseDown", null, output);
@@ -159,7 +165,12 @@ public static class Commands
 				output.WriteLine("unknown command: " + words[0]);
 				break;
 		}
-		if (Application.loadedLevelName != level) output.WriteLine("level " + Application.loadedLevelName);
+		// a loaded level is first seen after its Start and first Update
+		if (Application.loadedLevelName != level)
+		{
+			Engine.Frame();
+			output.WriteLine("level " + Application.loadedLevelName);
+		}
 		if (Application.quitting) output.WriteLine("the application quits");
 		return !Application.quitting;
 	}

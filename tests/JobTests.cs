@@ -37,7 +37,7 @@ public class JobTests
 	public void Help ()
 	{
 		Game.Load("Menu");
-		Assert.Contains("level Help", Game.Run("click Menu_B_Help", "frames"));
+		Assert.Contains("level Help", Game.Run("click Menu_B_Help"));
 		Rect inset = Game.Get<GUITexture>("Help_Help").pixelInset;
 		Assert.Equal((Screen.width / 2 - 500f, Screen.height / 2 - 300f), (inset.x, inset.y));
 		Assert.Equal("English", Game.Picture("Help_Help"));
