@@ -361,7 +361,8 @@ namespace UnityEngine
 		public static float deltaTime;
 		public static float timeScale = 1;
 		public static float realtimeSinceStartup;
-		public static int frameCount;
+		// the frame running, or between frames the one to come, which Unity's input events belong to
+		public static int frameCount = 1;
 		internal static double time_;
 	}
 
@@ -476,7 +477,6 @@ namespace UnityEngine
 		public static void Frame ()
 		{
 			float frame = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
-			Time.frameCount++;
 			Time.deltaTime = frame * Time.timeScale;
 			Time.time_ += Time.deltaTime;
 			Time.realtimeSinceStartup += frame;
@@ -497,6 +497,7 @@ namespace UnityEngine
 			SendAll("LateUpdate");
 			SendAll("OnGUI");
 			if (Application.levelToLoad_ != null) Load(Application.levelToLoad_);
+			Time.frameCount++;
 		}
 
 		static MonoBehaviour[] Scripts ()

@@ -116,11 +116,14 @@ public class RuleTests
 		Assert.True(InputBroker.GetButton("Act_Up") && InputBroker.GetButtonDown("Act_Up"));
 		Game.Run("let Act_Up", "frames");
 		Assert.True(!InputBroker.GetButton("Act_Up") && InputBroker.GetButtonUp("Act_Up"));
-		Game.Run("press Btn_Down");
+		// a tap: the touch's events come before the frame they belong to, and are seen in that frame alone
+		GameObject.Find("Btn_Down").SendMessage("OnMouseDown", null);
 		Assert.True(InputBroker.GetButton("Act_Down") && InputBroker.GetButtonDown("Act_Down"));
-		Game.Run("frames 2");
+		Game.Run("frames");
 		Assert.True(InputBroker.GetButton("Act_Down") && !InputBroker.GetButtonDown("Act_Down"));
-		Game.Run("release Btn_Down");
-		Assert.True(!InputBroker.GetButton("Act_Down") && InputBroker.GetButtonUp("Act_Down"));
+		GameObject.Find("Btn_Down").SendMessage("OnMouseUp", null);
+		Assert.True(!InputBroker.GetButton("Act_Down") && InputBroker.GetButtonUp("Act_Down") && !InputBroker.GetButtonDown("Act_Down"));
+		Game.Run("frames");
+		Assert.False(InputBroker.GetButtonUp("Act_Down"));
 	}
 }

@@ -12,7 +12,7 @@ public class InputBroker : MonoBehaviour
 	
 	private static void Clean ()
 	{
-		if (lastFrame > 0 && Time.frameCount > lastFrame + 1)
+		if (lastFrame > 0 && Time.frameCount > lastFrame)
 		{
 			upButtons.Clear();
 			downButtons.Clear();
@@ -41,6 +41,7 @@ public class InputBroker : MonoBehaviour
 	}
 	
 	public static bool GetButtonDown(string s) {
+		Clean();
 		bool tmp = downButtons.Contains(s);
 		if ( ! tmp) {
 			tmp = Input.GetButtonDown(s);
@@ -49,6 +50,7 @@ public class InputBroker : MonoBehaviour
 	}
 	
 	public static bool GetButtonUp(string s) {
+		Clean();
 		bool tmp = upButtons.Contains(s);
 		if ( ! tmp) {
 			tmp = Input.GetButtonUp(s);
@@ -57,12 +59,14 @@ public class InputBroker : MonoBehaviour
 	}
 	
 	public static void SetButtonDown(string s) {
+		Clean();
 		lastFrame = Time.frameCount;
 		downButtons.Add(s);
 		buttons.Add(s);
 	}
 	
 	public static void SetButtonUp(string s) {
+		Clean();
 		lastFrame = Time.frameCount;
 		buttons.Remove(s);
 		upButtons.Add(s);
