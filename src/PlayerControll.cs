@@ -54,8 +54,7 @@ public class PlayerControll : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		float sFPS = 20.0f;
-		Application.targetFrameRate = (int)sFPS;
+		Application.targetFrameRate = 20;
 	}
 
 	/// <summary>

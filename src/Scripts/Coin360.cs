@@ -7,6 +7,6 @@ public class Coin360 : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		PlayerControll.gTrickAngle += 360;
-		((Component)this).renderer.material.color = Color.green;
+		renderer.material.color = Color.green;
 	}
 }

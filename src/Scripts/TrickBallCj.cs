@@ -7,6 +7,6 @@ public class TrickBallCj : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		PlayerControll.gTrickBall = "Cj";
-		((Component)this).renderer.material.color = Color.blue;
+		renderer.material.color = Color.blue;
 	}
 }

@@ -7,6 +7,6 @@ public class TrickBallDr : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		PlayerControll.gTrickBall = "Dr";
-		((Component)this).renderer.material.color = Color.blue;
+		renderer.material.color = Color.blue;
 	}
 }

@@ -7,6 +7,6 @@ public class TrickBallDt : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		PlayerControll.gTrickBall = "Dt";
-		((Component)this).renderer.material.color = Color.blue;
+		renderer.material.color = Color.blue;
 	}
 }

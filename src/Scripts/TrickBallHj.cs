@@ -7,6 +7,6 @@ public class TrickBallHj : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		PlayerControll.gTrickBall = "Hj";
-		((Component)this).renderer.material.color = Color.blue;
+		renderer.material.color = Color.blue;
 	}
 }

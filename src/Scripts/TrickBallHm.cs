@@ -7,6 +7,6 @@ public class TrickBallHm : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		PlayerControll.gTrickBall = "Hm";
-		((Component)this).renderer.material.color = Color.blue;
+		renderer.material.color = Color.blue;
 	}
 }

@@ -13,26 +13,22 @@ public class Help_Help : MonoBehaviour
 
 	public virtual void Start()
 	{
-		int left = Screen.width / 2 - 500;
-		Rect pixelInset = ((Component)this).guiTexture.pixelInset;
-		pixelInset.x = (float)left;
-		((Component)this).guiTexture.pixelInset = pixelInset;
-		int top = Screen.height / 2 - 300;
-		Rect pixelInset2 = ((Component)this).guiTexture.pixelInset;
-		pixelInset2.y = (float)top;
-		((Component)this).guiTexture.pixelInset = pixelInset2;
-		((Component)this).guiTexture.texture = this.gEnglish;
+		Rect pixelInset = guiTexture.pixelInset;
+		pixelInset.x = Screen.width / 2 - 500;
+		pixelInset.y = Screen.height / 2 - 300;
+		guiTexture.pixelInset = pixelInset;
+		guiTexture.texture = gEnglish;
 	}
 
 	public virtual void Update()
 	{
 		if (Help_Help.gJapaneseFlg == 1)
 		{
-			((Component)this).guiTexture.texture = this.gJapanese;
+			guiTexture.texture = gJapanese;
 		}
 		else
 		{
-			((Component)this).guiTexture.texture = this.gEnglish;
+			guiTexture.texture = gEnglish;
 		}
 	}
 }

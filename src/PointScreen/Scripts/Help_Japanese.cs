@@ -10,12 +10,12 @@ public class Help_Japanese : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		((Component)this).guiTexture.texture = this.gActiveImage;
+		guiTexture.texture = gActiveImage;
 	}
 
 	public virtual void OnMouseUp()
 	{
-		((Component)this).guiTexture.texture = this.gNonActiveImage;
+		guiTexture.texture = gNonActiveImage;
 		if (Help_Help.gJapaneseFlg == 0)
 		{
 			Help_Help.gJapaneseFlg = 1;

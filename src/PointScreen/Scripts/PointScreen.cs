@@ -12,7 +12,7 @@ public class PointScreen : MonoBehaviour, IEvaluationDomainProvider
 	[NonSerialized]
 	public static string gCource = string.Empty;
 
-	private UnityScript.Scripting.EvaluationDomain evaluationDomain;
+	private EvaluationDomain evaluationDomain;
 
 	[Serializable]
 	public class ScoreEvalContext : EvaluationContext
@@ -181,9 +181,9 @@ public class PointScreen : MonoBehaviour, IEvaluationDomainProvider
 		}
 	}
 
-	public UnityScript.Scripting.EvaluationDomain GetEvaluationDomain()
+	public EvaluationDomain GetEvaluationDomain()
 	{
-		return this.evaluationDomain ?? (this.evaluationDomain = new UnityScript.Scripting.EvaluationDomain());
+		return evaluationDomain ?? (evaluationDomain = new EvaluationDomain());
 	}
 
 	public string[] GetImports()

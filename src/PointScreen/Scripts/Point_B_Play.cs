@@ -14,13 +14,13 @@ public class Point_B_Play : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		((Component)this).guiTexture.texture = this.gActiveImage;
+		guiTexture.texture = gActiveImage;
 	}
 
 	public virtual void OnMouseUp()
 	{
 		Point_High_Score_Comment.gHigh_Score_Comment = "Now Loading...";
-		((Component)this).guiTexture.texture = this.gNonActiveImage;
+		guiTexture.texture = gNonActiveImage;
 		Application.LoadLevel("MasterPark");
 	}
 }

@@ -10,12 +10,12 @@ public class Point_B_Quit : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		((Component)this).guiTexture.texture = this.gActiveImage;
+		guiTexture.texture = gActiveImage;
 	}
 
 	public virtual void OnMouseUp()
 	{
-		((Component)this).guiTexture.texture = this.gNonActiveImage;
+		guiTexture.texture = gNonActiveImage;
 		Application.LoadLevel("Menu");
 	}
 }

@@ -9,6 +9,6 @@ public class Point_Bonus_Score : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Bonus_Score.gBonus_Score;
+		guiText.text = Point_Bonus_Score.gBonus_Score;
 	}
 }

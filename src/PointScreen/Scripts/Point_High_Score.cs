@@ -9,6 +9,6 @@ public class Point_High_Score : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_High_Score.gHigh_Score;
+		guiText.text = Point_High_Score.gHigh_Score;
 	}
 }

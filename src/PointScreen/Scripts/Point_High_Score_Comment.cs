@@ -9,6 +9,6 @@ public class Point_High_Score_Comment : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_High_Score_Comment.gHigh_Score_Comment;
+		guiText.text = Point_High_Score_Comment.gHigh_Score_Comment;
 	}
 }

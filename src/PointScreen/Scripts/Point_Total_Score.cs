@@ -9,6 +9,6 @@ public class Point_Total_Score : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Total_Score.gTotal_Score;
+		guiText.text = Point_Total_Score.gTotal_Score;
 	}
 }

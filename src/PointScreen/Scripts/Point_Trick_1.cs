@@ -9,6 +9,6 @@ public class Point_Trick_1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_1.gTrick_1;
+		guiText.text = Point_Trick_1.gTrick_1;
 	}
 }

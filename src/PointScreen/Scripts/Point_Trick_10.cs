@@ -9,6 +9,6 @@ public class Point_Trick_10 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_10.gTrick_10;
+		guiText.text = Point_Trick_10.gTrick_10;
 	}
 }

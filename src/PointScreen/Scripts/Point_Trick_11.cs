@@ -9,6 +9,6 @@ public class Point_Trick_11 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_11.gTrick_11;
+		guiText.text = Point_Trick_11.gTrick_11;
 	}
 }

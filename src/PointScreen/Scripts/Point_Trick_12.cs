@@ -9,6 +9,6 @@ public class Point_Trick_12 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_12.gTrick_12;
+		guiText.text = Point_Trick_12.gTrick_12;
 	}
 }

@@ -9,6 +9,6 @@ public class Point_Trick_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_2.gTrick_2;
+		guiText.text = Point_Trick_2.gTrick_2;
 	}
 }

@@ -9,6 +9,6 @@ public class Point_Trick_3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_3.gTrick_3;
+		guiText.text = Point_Trick_3.gTrick_3;
 	}
 }

@@ -9,6 +9,6 @@ public class Point_Trick_4 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_4.gTrick_4;
+		guiText.text = Point_Trick_4.gTrick_4;
 	}
 }

@@ -9,6 +9,6 @@ public class Point_Trick_5 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_5.gTrick_5;
+		guiText.text = Point_Trick_5.gTrick_5;
 	}
 }

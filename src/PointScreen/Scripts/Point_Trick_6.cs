@@ -9,6 +9,6 @@ public class Point_Trick_6 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_6.gTrick_6;
+		guiText.text = Point_Trick_6.gTrick_6;
 	}
 }

@@ -9,6 +9,6 @@ public class Point_Trick_7 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_7.gTrick_7;
+		guiText.text = Point_Trick_7.gTrick_7;
 	}
 }

@@ -9,6 +9,6 @@ public class Point_Trick_8 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_8.gTrick_8;
+		guiText.text = Point_Trick_8.gTrick_8;
 	}
 }

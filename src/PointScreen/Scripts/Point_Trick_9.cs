@@ -9,6 +9,6 @@ public class Point_Trick_9 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = Point_Trick_9.gTrick_9;
+		guiText.text = Point_Trick_9.gTrick_9;
 	}
 }

@@ -16,7 +16,7 @@ public class SpeedEasy : MonoBehaviour
 		SpeedEasy.gFlg = "true";
 		SpeedNormal.gFlg = "false";
 		SpeedHard.gFlg = "false";
-		((Component)this).guiTexture.texture = this.gActiveImage;
+		guiTexture.texture = gActiveImage;
 		PlayerPrefs.SetString("Speed", "Easy");
 	}
 
@@ -24,11 +24,11 @@ public class SpeedEasy : MonoBehaviour
 	{
 		if (SpeedEasy.gFlg == "true")
 		{
-			((Component)this).guiTexture.texture = this.gActiveImage;
+			guiTexture.texture = gActiveImage;
 		}
 		else
 		{
-			((Component)this).guiTexture.texture = this.gNonActiveImage;
+			guiTexture.texture = gNonActiveImage;
 		}
 	}
 }

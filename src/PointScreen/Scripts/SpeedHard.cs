@@ -16,7 +16,7 @@ public class SpeedHard : MonoBehaviour
 		SpeedEasy.gFlg = "false";
 		SpeedNormal.gFlg = "false";
 		SpeedHard.gFlg = "true";
-		((Component)this).guiTexture.texture = this.gActiveImage;
+		guiTexture.texture = gActiveImage;
 		PlayerPrefs.SetString("Speed", "Hard");
 	}
 
@@ -24,11 +24,11 @@ public class SpeedHard : MonoBehaviour
 	{
 		if (SpeedHard.gFlg == "true")
 		{
-			((Component)this).guiTexture.texture = this.gActiveImage;
+			guiTexture.texture = gActiveImage;
 		}
 		else
 		{
-			((Component)this).guiTexture.texture = this.gNonActiveImage;
+			guiTexture.texture = gNonActiveImage;
 		}
 	}
 }

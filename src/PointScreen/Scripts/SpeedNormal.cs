@@ -16,7 +16,7 @@ public class SpeedNormal : MonoBehaviour
 		SpeedEasy.gFlg = "false";
 		SpeedNormal.gFlg = "true";
 		SpeedHard.gFlg = "false";
-		((Component)this).guiTexture.texture = this.gActiveImage;
+		guiTexture.texture = gActiveImage;
 		PlayerPrefs.SetString("Speed", "Normal");
 	}
 
@@ -24,11 +24,11 @@ public class SpeedNormal : MonoBehaviour
 	{
 		if (SpeedNormal.gFlg == "true")
 		{
-			((Component)this).guiTexture.texture = this.gActiveImage;
+			guiTexture.texture = gActiveImage;
 		}
 		else
 		{
-			((Component)this).guiTexture.texture = this.gNonActiveImage;
+			guiTexture.texture = gNonActiveImage;
 		}
 	}
 }

@@ -11,14 +11,10 @@ public class Menu_Waku_Park : MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		int aX = Screen.width / 2 - 400;
-		Rect aRectX = guiTexture.pixelInset;
-		aRectX.x = aX;
-		guiTexture.pixelInset = aRectX;
-		int aY = Screen.height / 2 - 300;
-		Rect aRectY = guiTexture.pixelInset;
-		aRectY.y = aY;
-		guiTexture.pixelInset = aRectY;
+		Rect aRect = guiTexture.pixelInset;
+		aRect.x = Screen.width / 2 - 400;
+		aRect.y = Screen.height / 2 - 300;
+		guiTexture.pixelInset = aRect;
 	}
 	
 	public virtual void Update ()

@@ -44,11 +44,7 @@ public class CameraScript : MonoBehaviour
 			bZ = Mathf.Lerp(aZ, bZ, gDampingZ * Time.deltaTime);
 			Vector3 aPos = transform.position;
 			aPos.x = bX;
-			transform.position = aPos;
-			aPos = transform.position;
 			aPos.y = bY;
-			transform.position = aPos;
-			aPos = transform.position;
 			aPos.z = bZ;
 			transform.position = aPos;
 			transform.LookAt(gChara);
