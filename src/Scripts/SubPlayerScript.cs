@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class SubPlayerScript : MonoBehaviour
@@ -16,18 +15,15 @@ public class SubPlayerScript : MonoBehaviour
 		D2TextTrickScript.gTrickComment = text;
 		if (SubPlayerScript.gkeyString <= 12 && num != 0)
 		{
-			string text2 = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerControll.gCource, "_TrickScore_"), SubPlayerScript.gkeyString);
-			string text3 = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerControll.gCource, "_TrickName_"), SubPlayerScript.gkeyString);
-			PlayerPrefs.SetInt(text2, num);
-			PlayerPrefs.SetString(text3, text);
+			PlayerPrefs.SetInt(PlayerControll.gCource + "_TrickScore_" + SubPlayerScript.gkeyString, num);
+			PlayerPrefs.SetString(PlayerControll.gCource + "_TrickName_" + SubPlayerScript.gkeyString, text);
 			SubPlayerScript.gkeyString++;
 		}
 	}
 
 	public static void setLastValue()
 	{
-		int gCount = D2TextScoreScript.gCount;
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition(PlayerControll.gCource, "_LastValue"), gCount);
+		PlayerPrefs.SetInt(PlayerControll.gCource + "_LastValue", D2TextScoreScript.gCount);
 	}
 
 	public static int calcPoint(string pTrickName, int pOutR)
@@ -162,7 +158,7 @@ public class SubPlayerScript : MonoBehaviour
 		string result;
 		if (pOutS == "Natural" || pOutS == "UnNatural")
 		{
-			result = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("[SUCCESS] ", pOutS), " "), pOutR), " "), pTrickName);
+			result = "[SUCCESS] " + pOutS + " " + pOutR + " " + pTrickName;
 		}
 		else
 		{
@@ -170,17 +166,17 @@ public class SubPlayerScript : MonoBehaviour
 			{
 				if (pOutR == 1080)
 				{
-					result = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("[SUCCESS] ", "Triple "), pOutS), " "), pTrickName);
+					result = "[SUCCESS] Triple " + pOutS + " " + pTrickName;
 				}
 				else
 				{
 					if (pOutR == 720)
 					{
-						result = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("[SUCCESS] ", "Double "), pOutS), " "), pTrickName);
+						result = "[SUCCESS] Double " + pOutS + " " + pTrickName;
 					}
 					else
 					{
-						result = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("[SUCCESS] ", pOutS), " "), pTrickName);
+						result = "[SUCCESS] " + pOutS + " " + pTrickName;
 					}
 				}
 			}
@@ -188,29 +184,29 @@ public class SubPlayerScript : MonoBehaviour
 			{
 				if (pOutS == "Straight")
 				{
-					result = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("[SUCCESS] ", pOutS), " "), pTrickName);
+					result = "[SUCCESS] " + pOutS + " " + pTrickName;
 				}
 				else
 				{
 					if (pTrickName == "OpenSide 450-OUT" || pTrickName == "BlindSide 270-OUT")
 					{
-						result = RuntimeServices.op_Addition("[SUCCESS] ", pTrickName);
+						result = "[SUCCESS] " + pTrickName;
 					}
 					else
 					{
 						if (pTrickName == "Handplant-Mute-Grab" || pTrickName == "Handplant-Japan-Grab")
 						{
-							result = RuntimeServices.op_Addition("[SUCCESS] ", pTrickName);
+							result = "[SUCCESS] " + pTrickName;
 						}
 						else
 						{
 							if (pTrickName == "Cork720-Japan-Grab" || pTrickName == "Misty720-Safty-Grab" || pTrickName == "Superman-FlontFlip")
 							{
-								result = RuntimeServices.op_Addition("[SUCCESS] ", pTrickName);
+								result = "[SUCCESS] " + pTrickName;
 							}
 							else
 							{
-								result = RuntimeServices.op_Addition("[Fail] ", pTrickName);
+								result = "[Fail] " + pTrickName;
 							}
 						}
 					}

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Reflection;
 using UnityEngine;
 using UnityScript.Scripting;
-using Boo.Lang.Runtime;
 using UnityScript.Scripting.Pipeline;
 
 [Serializable]
@@ -83,7 +82,7 @@ public class PointScreen : MonoBehaviour, IEvaluationDomainProvider
 		Point_High_Score_Comment.gHigh_Score_Comment = string.Empty;
 		for (locals.InitSlot = 1; locals.InitSlot <= 12; locals.InitSlot++)
 		{
-			UnityScript.Scripting.Evaluator.Eval(locals, RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Point_Trick_", locals.InitSlot), ".gTrick_"), locals.InitSlot), "=\'\';"));
+			Evaluator.Eval(locals, "Point_Trick_" + locals.InitSlot + ".gTrick_" + locals.InitSlot + "='';");
 		}
 		locals.Speed_ = PlayerPrefs.GetString("Speed");
 		if (locals.Speed_ == "Easy")
@@ -107,27 +106,27 @@ public class PointScreen : MonoBehaviour, IEvaluationDomainProvider
 				SpeedHard.gFlg = "false";
 			}
 		}
-		locals.maxValue = PlayerPrefs.GetInt(RuntimeServices.op_Addition(PointScreen.gCource, "_MaxValue"));
-		Point_High_Score.gHigh_Score = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PointScreen.gCource, " Park   High Score : "), locals.maxValue);
+		locals.maxValue = PlayerPrefs.GetInt(PointScreen.gCource + "_MaxValue");
+		Point_High_Score.gHigh_Score = PointScreen.gCource + " Park   High Score : " + locals.maxValue;
 		yield return new WaitForSeconds(0.5f);
 		locals.TrickSlot = 1;
 		while (locals.TrickSlot <= 12)
 		{
-			locals.score = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(PointScreen.gCource, "_TrickScore_"), locals.TrickSlot));
-			locals.trick = PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(PointScreen.gCource, "_TrickName_"), locals.TrickSlot));
+			locals.score = PlayerPrefs.GetInt(PointScreen.gCource + "_TrickScore_" + locals.TrickSlot);
+			locals.trick = PlayerPrefs.GetString(PointScreen.gCource + "_TrickName_" + locals.TrickSlot);
 			locals.scorecount = locals.scorecount + locals.score;
 			if (locals.trick != string.Empty)
 			{
-				locals.trickandscore = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(locals.trick, " ( "), locals.score), " ) ");
+				locals.trickandscore = locals.trick + " ( " + locals.score + " ) ";
 				PointScreen.setTrickText(locals.TrickSlot, locals.TrickSlot + ". " + locals.trickandscore);
 				yield return new WaitForSeconds(0.5f);
 			}
 			locals.TrickSlot++;
 		}
-		locals.lastValue = PlayerPrefs.GetInt(RuntimeServices.op_Addition(PointScreen.gCource, "_LastValue"));
+		locals.lastValue = PlayerPrefs.GetInt(PointScreen.gCource + "_LastValue");
 		if (locals.lastValue - locals.scorecount >= 0)
 		{
-			Point_Bonus_Score.gBonus_Score = RuntimeServices.op_Addition("RailStyle Score : ", locals.lastValue - locals.scorecount);
+			Point_Bonus_Score.gBonus_Score = "RailStyle Score : " + (locals.lastValue - locals.scorecount);
 		}
 		else
 		{
@@ -136,7 +135,7 @@ public class PointScreen : MonoBehaviour, IEvaluationDomainProvider
 		yield return new WaitForSeconds(0.5f);
 		if (locals.lastValue > 0)
 		{
-			Point_Total_Score.gTotal_Score = RuntimeServices.op_Addition("Total Score : ", locals.lastValue);
+			Point_Total_Score.gTotal_Score = "Total Score : " + locals.lastValue;
 		}
 		else
 		{
@@ -169,7 +168,7 @@ public class PointScreen : MonoBehaviour, IEvaluationDomainProvider
 			Point_High_Score_Comment.gHigh_Score_Comment = "New Score !";
 			yield return new WaitForSeconds(0.1f);
 			Point_High_Score_Comment.gHigh_Score_Comment = "New Score !!";
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition(PlayerControll.gCource, "_MaxValue"), locals.lastValue);
+			PlayerPrefs.SetInt(PlayerControll.gCource + "_MaxValue", locals.lastValue);
 		}
 	}
 
