@@ -34,121 +34,73 @@ public class SubPlayerScript : MonoBehaviour
 		{
 			num += 100;
 		}
+		else if (pTrickName == "Japan-Grab")
+		{
+			num += 200;
+		}
+		else if (pTrickName == "Safty-Grab")
+		{
+			num += 50;
+		}
+		else if (pTrickName == "Tail-Grab")
+		{
+			num += 250;
+		}
+		else if (pTrickName == "Handplant-Mute-Grab")
+		{
+			num += 400;
+		}
+		else if (pTrickName == "Handplant-Japan-Grab")
+		{
+			num += 400;
+		}
+		else if (pTrickName == "Huntony-Grab")
+		{
+			num += 500;
+		}
+		else if (pTrickName == "LiuKang-Grab")
+		{
+			num += 400;
+		}
+		else if (pTrickName == "DoubleTail-Grab")
+		{
+			num += 350;
+		}
+		else if (pTrickName == "Nose-Grab")
+		{
+			num += 200;
+		}
+		else if (pTrickName == "NoseMute-Grab")
+		{
+			num += 400;
+		}
+		else if (pTrickName == "TruckDriver-Grab")
+		{
+			num += 400;
+		}
+		else if (pTrickName == "Superman-FlontFlip")
+		{
+			num += 1400;
+		}
+		else if (pTrickName == "Cork720-Japan-Grab")
+		{
+			num += 1500;
+		}
+		else if (pTrickName == "Misty720-Safty-Grab")
+		{
+			num += 1600;
+		}
+		else if (pTrickName == "OpenSide 450-OUT")
+		{
+			num += 300;
+		}
+		else if (pTrickName == "BlindSide 270-OUT")
+		{
+			num += 200;
+		}
 		else
 		{
-			if (pTrickName == "Japan-Grab")
-			{
-				num += 200;
-			}
-			else
-			{
-				if (pTrickName == "Safty-Grab")
-				{
-					num += 50;
-				}
-				else
-				{
-					if (pTrickName == "Tail-Grab")
-					{
-						num += 250;
-					}
-					else
-					{
-						if (pTrickName == "Handplant-Mute-Grab")
-						{
-							num += 400;
-						}
-						else
-						{
-							if (pTrickName == "Handplant-Japan-Grab")
-							{
-								num += 400;
-							}
-							else
-							{
-								if (pTrickName == "Huntony-Grab")
-								{
-									num += 500;
-								}
-								else
-								{
-									if (pTrickName == "LiuKang-Grab")
-									{
-										num += 400;
-									}
-									else
-									{
-										if (pTrickName == "DoubleTail-Grab")
-										{
-											num += 350;
-										}
-										else
-										{
-											if (pTrickName == "Nose-Grab")
-											{
-												num += 200;
-											}
-											else
-											{
-												if (pTrickName == "NoseMute-Grab")
-												{
-													num += 400;
-												}
-												else
-												{
-													if (pTrickName == "TruckDriver-Grab")
-													{
-														num += 400;
-													}
-													else
-													{
-														if (pTrickName == "Superman-FlontFlip")
-														{
-															num += 1400;
-														}
-														else
-														{
-															if (pTrickName == "Cork720-Japan-Grab")
-															{
-																num += 1500;
-															}
-															else
-															{
-																if (pTrickName == "Misty720-Safty-Grab")
-																{
-																	num += 1600;
-																}
-																else
-																{
-																	if (pTrickName == "OpenSide 450-OUT")
-																	{
-																		num += 300;
-																	}
-																	else
-																	{
-																		if (pTrickName == "BlindSide 270-OUT")
-																		{
-																			num += 200;
-																		}
-																		else
-																		{
-																			num += 0;
-																		}
-																	}
-																}
-															}
-														}
-													}
-												}
-											}
-										}
-									}
-								}
-							}
-						}
-					}
-				}
-			}
+			num += 0;
 		}
 		return num;
 	}
@@ -160,58 +112,40 @@ public class SubPlayerScript : MonoBehaviour
 		{
 			result = "[SUCCESS] " + pOutS + " " + pOutR + " " + pTrickName;
 		}
-		else
+		else if (pOutS == "FrontFlip" || pOutS == "BackFlip")
 		{
-			if (pOutS == "FrontFlip" || pOutS == "BackFlip")
+			if (pOutR == 1080)
 			{
-				if (pOutR == 1080)
-				{
-					result = "[SUCCESS] Triple " + pOutS + " " + pTrickName;
-				}
-				else
-				{
-					if (pOutR == 720)
-					{
-						result = "[SUCCESS] Double " + pOutS + " " + pTrickName;
-					}
-					else
-					{
-						result = "[SUCCESS] " + pOutS + " " + pTrickName;
-					}
-				}
+				result = "[SUCCESS] Triple " + pOutS + " " + pTrickName;
+			}
+			else if (pOutR == 720)
+			{
+				result = "[SUCCESS] Double " + pOutS + " " + pTrickName;
 			}
 			else
 			{
-				if (pOutS == "Straight")
-				{
-					result = "[SUCCESS] " + pOutS + " " + pTrickName;
-				}
-				else
-				{
-					if (pTrickName == "OpenSide 450-OUT" || pTrickName == "BlindSide 270-OUT")
-					{
-						result = "[SUCCESS] " + pTrickName;
-					}
-					else
-					{
-						if (pTrickName == "Handplant-Mute-Grab" || pTrickName == "Handplant-Japan-Grab")
-						{
-							result = "[SUCCESS] " + pTrickName;
-						}
-						else
-						{
-							if (pTrickName == "Cork720-Japan-Grab" || pTrickName == "Misty720-Safty-Grab" || pTrickName == "Superman-FlontFlip")
-							{
-								result = "[SUCCESS] " + pTrickName;
-							}
-							else
-							{
-								result = "[Fail] " + pTrickName;
-							}
-						}
-					}
-				}
+				result = "[SUCCESS] " + pOutS + " " + pTrickName;
 			}
+		}
+		else if (pOutS == "Straight")
+		{
+			result = "[SUCCESS] " + pOutS + " " + pTrickName;
+		}
+		else if (pTrickName == "OpenSide 450-OUT" || pTrickName == "BlindSide 270-OUT")
+		{
+			result = "[SUCCESS] " + pTrickName;
+		}
+		else if (pTrickName == "Handplant-Mute-Grab" || pTrickName == "Handplant-Japan-Grab")
+		{
+			result = "[SUCCESS] " + pTrickName;
+		}
+		else if (pTrickName == "Cork720-Japan-Grab" || pTrickName == "Misty720-Safty-Grab" || pTrickName == "Superman-FlontFlip")
+		{
+			result = "[SUCCESS] " + pTrickName;
+		}
+		else
+		{
+			result = "[Fail] " + pTrickName;
 		}
 		return result;
 	}

@@ -91,20 +91,17 @@ public class PointScreen : MonoBehaviour, IEvaluationDomainProvider
 			SpeedNormal.gFlg = "false";
 			SpeedHard.gFlg = "false";
 		}
+		else if (locals.Speed_ == "Hard")
+		{
+			SpeedEasy.gFlg = "false";
+			SpeedNormal.gFlg = "false";
+			SpeedHard.gFlg = "true";
+		}
 		else
 		{
-			if (locals.Speed_ == "Hard")
-			{
-				SpeedEasy.gFlg = "false";
-				SpeedNormal.gFlg = "false";
-				SpeedHard.gFlg = "true";
-			}
-			else
-			{
-				SpeedEasy.gFlg = "false";
-				SpeedNormal.gFlg = "true";
-				SpeedHard.gFlg = "false";
-			}
+			SpeedEasy.gFlg = "false";
+			SpeedNormal.gFlg = "true";
+			SpeedHard.gFlg = "false";
 		}
 		locals.maxValue = PlayerPrefs.GetInt(PointScreen.gCource + "_MaxValue");
 		Point_High_Score.gHigh_Score = PointScreen.gCource + " Park   High Score : " + locals.maxValue;
