@@ -32,7 +32,7 @@ public class PlayerControll : MonoBehaviour
 	float stopZ_;
 	int stopCnt_;
 	int railGroundTumble_;
-	float defalutTimeScale_ = 1.0f;
+	float defaultTimeScale_ = 1.0f;
 
 	float oldTime_;
 	int fpsFrame_;
@@ -77,15 +77,15 @@ public class PlayerControll : MonoBehaviour
 		string sSpeed_ = PlayerPrefs.GetString("Speed");
 		if(sSpeed_ == "Easy")
 		{
-			defalutTimeScale_ = 0.8f;
+			defaultTimeScale_ = 0.8f;
 		}
 		else if(sSpeed_ == "Hard")
 		{
-			defalutTimeScale_ = 1.2f;
+			defaultTimeScale_ = 1.2f;
 		}
 		else
 		{
-			defalutTimeScale_ = 1.0f;
+			defaultTimeScale_ = 1.0f;
 		}
 
 		gCource = PlayerPrefs.GetString("Cource");
@@ -152,7 +152,7 @@ public class PlayerControll : MonoBehaviour
 			PlayerPrefs.DeleteKey( gCource + "_TrickScore_" + i );
 			PlayerPrefs.DeleteKey( gCource + "_TrickName_" + i );
 		}
-		SubPlayerScript.gkeyString= 1;
+		SubPlayerScript.gTrickSlot= 1;
 
 		yield return new WaitForSeconds(1);
 		D2TextCommentScript.gFontSize = wowFontSize_;
@@ -163,7 +163,7 @@ public class PlayerControll : MonoBehaviour
 		D2TextCommentScript.gComment = "3";
 		yield return new WaitForSeconds(1);
 		D2TextCommentScript.gComment = "2";
-		InputBroker.xxClear();
+		InputBroker.ClearAll();
 		Btn_Down.gFlg  = "false";
 		Btn_Up.gFlg    = "false";
 		Btn_Left.gFlg  = "true";
@@ -354,7 +354,7 @@ public class PlayerControll : MonoBehaviour
 			}
 			if(stopCnt_ > 50)
 			{
-				Time.timeScale = defalutTimeScale_;
+				Time.timeScale = defaultTimeScale_;
 				D2TextCommentScript.gFontSize = wowFontSize_;
 				D2TextCommentScript.gComment = "Now Loading...";
 				SubPlayerScript.setLastValue();
@@ -472,7 +472,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		if(hit.collider.gameObject.name == "Terrain")
 		{
-			Time.timeScale = defalutTimeScale_;
+			Time.timeScale = defaultTimeScale_;
 			D2TextCommentScript.gFontSize = wowFontSize_;
 			D2TextCommentScript.gComment = "Now Loading...";
 			SubPlayerScript.setLastValue();
@@ -1318,7 +1318,7 @@ public class PlayerControll : MonoBehaviour
 			gTrickAngle = 0;
 		}
 		styleType_     = pArea;
-		Time.timeScale = defalutTimeScale_;
+		Time.timeScale = defaultTimeScale_;
 		currentR_      = 0;
 		styleType_ = pArea;
 		outS_ = string.Empty;
@@ -1345,29 +1345,29 @@ public class PlayerControll : MonoBehaviour
 	/// RailStyle
 	/// </summary>
 
-	public virtual void actRailBoxStyle(string pComment,int pCount,string pAmimation)
+	public virtual void actRailBoxStyle(string pComment,int pCount,string pAnimation)
 	{
 		if( D2TextCommentScript.gFontSize < maxFontSize_)
 		{
 			D2TextCommentScript.gFontSize++;
 			D2TextCommentScript.gComment = pComment;
 		}
-		Time.timeScale = defalutTimeScale_;
+		Time.timeScale = defaultTimeScale_;
 		if(InputBroker.GetButton("Act_Up"))
 		{
-			animation.Play(pAmimation + "-Up");
+			animation.Play(pAnimation + "-Up");
 			pCount++;
 		}
 		else if(InputBroker.GetButton("Act_Down"))
 		{
-			animation.Play(pAmimation + "-Down");
+			animation.Play(pAnimation + "-Down");
 			pCount++;
 		}
 		else
 		{
-			animation.Play(pAmimation );
+			animation.Play(pAnimation );
 		}
-		styleType_ = pAmimation;
+		styleType_ = pAnimation;
 		D2TextScoreScript.gCount = D2TextScoreScript.gCount + pCount;
 	}
 
@@ -1510,7 +1510,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Mute";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Mute-Grab";
@@ -1522,7 +1522,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Japan";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Japan-Grab";
@@ -1533,7 +1533,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Safty";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Safty-Grab";
@@ -1545,7 +1545,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Driver";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "TruckDriver-Grab";
@@ -1557,7 +1557,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Tail";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Tail-Grab";
@@ -1569,7 +1569,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.2f;
 		animationName_ = "Mute-Hand";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Handplant-Mute-Grab";
@@ -1581,7 +1581,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.2f;
 		animationName_ = "Japan-Hand";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Handplant-Japan-Grab";
@@ -1593,7 +1593,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Huntony";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Huntony-Grab";
@@ -1605,7 +1605,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "LiuKang";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "LiuKang-Grab";
@@ -1617,7 +1617,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Tail2";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "DoubleTail-Grab";
@@ -1629,7 +1629,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Nose";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Nose-Grab";
@@ -1641,7 +1641,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Mute-Nose";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "NoseMute-Grab";
@@ -1653,7 +1653,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Cork-Japan";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Cork720-Japan-Grab";
@@ -1664,7 +1664,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Misty-Safty";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Misty720-Safty-Grab";
@@ -1676,7 +1676,7 @@ public class PlayerControll : MonoBehaviour
 	{
 		Time.timeScale = 0.3f;
 		animationName_ = "Superman";
-		animation[animationName_].speed = xxAngle();
+		animation[animationName_].speed = trickAnimationSpeed();
 		animation.Play(animationName_);
 		moveDirection_.y = moveDirection_.y + pAgari;
 		trickName_ = "Superman-FlontFlip";
@@ -1684,7 +1684,7 @@ public class PlayerControll : MonoBehaviour
 		D2TextCommentScript.gComment = "Super !!";
 	}
 
-	public virtual float xxAngle()
+	public virtual float trickAnimationSpeed()
 	{
 		float sAngle = 0.5f;
 		if(gTrickAngle == 0)
@@ -1729,7 +1729,7 @@ public class PlayerControll : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Approaach
+	/// Approach
 	/// </summary>
 
 	public virtual void actApproach()

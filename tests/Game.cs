@@ -32,7 +32,7 @@ public static class Game
 		Help_Help.gJapaneseFlg = 0;
 		PlayerControll.gTrickAngle = 0;
 		PlayerControll.gTrickBall = string.Empty;
-		InputBroker.xxClear();
+		InputBroker.ClearAll();
 		Engine.Load(level);
 		Engine.Frame();
 	}

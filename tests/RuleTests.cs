@@ -24,7 +24,7 @@ public class RuleTests
 
 		Game.Load("Menu");
 		PlayerControll.gCource = "Woody";
-		SubPlayerScript.gkeyString = 1;
+		SubPlayerScript.gTrickSlot = 1;
 		D2TextScoreScript.gCount = 0;
 		SubPlayerScript.calcPointTrick("Short Distance", 0, "Short Distance");
 		for (int i = 0; i < 13; i++)

@@ -5,19 +5,19 @@ using UnityEngine;
 public class SubPlayerScript : MonoBehaviour
 {
 	[NonSerialized]
-	public static int gkeyString;
+	public static int gTrickSlot;
 
 	public static void calcPointTrick(string pTrickName, int pOutR, string pOutS)
 	{
-		int num = SubPlayerScript.calcPoint(pTrickName, pOutR);
-		string text = SubPlayerScript.calcTrick(pTrickName, pOutR, pOutS);
-		D2TextScoreScript.gCount += num;
-		D2TextTrickScript.gTrickComment = text;
-		if (SubPlayerScript.gkeyString <= 12 && num != 0)
+		int sPoint = SubPlayerScript.calcPoint(pTrickName, pOutR);
+		string sTrick = SubPlayerScript.calcTrick(pTrickName, pOutR, pOutS);
+		D2TextScoreScript.gCount += sPoint;
+		D2TextTrickScript.gTrickComment = sTrick;
+		if (SubPlayerScript.gTrickSlot <= 12 && sPoint != 0)
 		{
-			PlayerPrefs.SetInt(PlayerControll.gCource + "_TrickScore_" + SubPlayerScript.gkeyString, num);
-			PlayerPrefs.SetString(PlayerControll.gCource + "_TrickName_" + SubPlayerScript.gkeyString, text);
-			SubPlayerScript.gkeyString++;
+			PlayerPrefs.SetInt(PlayerControll.gCource + "_TrickScore_" + SubPlayerScript.gTrickSlot, sPoint);
+			PlayerPrefs.SetString(PlayerControll.gCource + "_TrickName_" + SubPlayerScript.gTrickSlot, sTrick);
+			SubPlayerScript.gTrickSlot++;
 		}
 	}
 
@@ -28,81 +28,81 @@ public class SubPlayerScript : MonoBehaviour
 
 	public static int calcPoint(string pTrickName, int pOutR)
 	{
-		int num = 0;
-		num += pOutR / 2;
+		int sPoint = 0;
+		sPoint += pOutR / 2;
 		if (pTrickName == "Mute-Grab")
 		{
-			num += 100;
+			sPoint += 100;
 		}
 		else if (pTrickName == "Japan-Grab")
 		{
-			num += 200;
+			sPoint += 200;
 		}
 		else if (pTrickName == "Safty-Grab")
 		{
-			num += 50;
+			sPoint += 50;
 		}
 		else if (pTrickName == "Tail-Grab")
 		{
-			num += 250;
+			sPoint += 250;
 		}
 		else if (pTrickName == "Handplant-Mute-Grab")
 		{
-			num += 400;
+			sPoint += 400;
 		}
 		else if (pTrickName == "Handplant-Japan-Grab")
 		{
-			num += 400;
+			sPoint += 400;
 		}
 		else if (pTrickName == "Huntony-Grab")
 		{
-			num += 500;
+			sPoint += 500;
 		}
 		else if (pTrickName == "LiuKang-Grab")
 		{
-			num += 400;
+			sPoint += 400;
 		}
 		else if (pTrickName == "DoubleTail-Grab")
 		{
-			num += 350;
+			sPoint += 350;
 		}
 		else if (pTrickName == "Nose-Grab")
 		{
-			num += 200;
+			sPoint += 200;
 		}
 		else if (pTrickName == "NoseMute-Grab")
 		{
-			num += 400;
+			sPoint += 400;
 		}
 		else if (pTrickName == "TruckDriver-Grab")
 		{
-			num += 400;
+			sPoint += 400;
 		}
 		else if (pTrickName == "Superman-FlontFlip")
 		{
-			num += 1400;
+			sPoint += 1400;
 		}
 		else if (pTrickName == "Cork720-Japan-Grab")
 		{
-			num += 1500;
+			sPoint += 1500;
 		}
 		else if (pTrickName == "Misty720-Safty-Grab")
 		{
-			num += 1600;
+			sPoint += 1600;
 		}
 		else if (pTrickName == "OpenSide 450-OUT")
 		{
-			num += 300;
+			sPoint += 300;
 		}
 		else if (pTrickName == "BlindSide 270-OUT")
 		{
-			num += 200;
+			sPoint += 200;
 		}
 		else
 		{
-			num += 0;
+			sPoint += 0;
 		}
-		return num;
+		return sPoint;
 	}
 
 	public static string calcTrick(string pTrickName, int pOutR, string pOutS)

@@ -20,7 +20,7 @@ public class InputBroker : MonoBehaviour
 		}
 	}
 	
-	public static void xxClear() {
+	public static void ClearAll() {
 		buttons.Clear();
 		upButtons.Clear();
 		downButtons.Clear();
