@@ -32,22 +32,20 @@ public class CameraScript : MonoBehaviour
 	public virtual void LateUpdate ()
 	{
 		if (!gChara) return;
-		{
-			float aX = transform.position.x;
-			float aY = transform.position.y;
-			float aZ = transform.position.z;
-			float bX = gChara.position.x - gDistanceX;
-			float bY = gChara.position.y + gDistanceY;
-			float bZ = gChara.position.z - gDistanceZ;
-			bX = Mathf.Lerp(aX, bX, gDampingX * Time.deltaTime);
-			bY = Mathf.Lerp(aY, bY, gDampingY * Time.deltaTime);
-			bZ = Mathf.Lerp(aZ, bZ, gDampingZ * Time.deltaTime);
-			Vector3 aPos = transform.position;
-			aPos.x = bX;
-			aPos.y = bY;
-			aPos.z = bZ;
-			transform.position = aPos;
-			transform.LookAt(gChara);
-		}
+		float aX = transform.position.x;
+		float aY = transform.position.y;
+		float aZ = transform.position.z;
+		float bX = gChara.position.x - gDistanceX;
+		float bY = gChara.position.y + gDistanceY;
+		float bZ = gChara.position.z - gDistanceZ;
+		bX = Mathf.Lerp(aX, bX, gDampingX * Time.deltaTime);
+		bY = Mathf.Lerp(aY, bY, gDampingY * Time.deltaTime);
+		bZ = Mathf.Lerp(aZ, bZ, gDampingZ * Time.deltaTime);
+		Vector3 aPos = transform.position;
+		aPos.x = bX;
+		aPos.y = bY;
+		aPos.z = bZ;
+		transform.position = aPos;
+		transform.LookAt(gChara);
 	}
 }

@@ -15,7 +15,7 @@ public class D2TextSpeed : MonoBehaviour
 	public virtual void Update ()
 	{
 		guiText.text = "FPS : " + gFPS;
-		if (!(gFPS >= 10))
+		if (gFPS < 10)
 		{
 			guiText.color = Color.red;
 			gCntFPS = gCntFPS + .1f;
